@@ -241,6 +241,7 @@ namespace DNA_logo
             this.seq = "";
             if (Operators.CompareString(this.seqfile.FileName, "", false) != 0)
             {
+                this.seqInput = true;
                 FileSystem.FileOpen(1, this.seqfile.FileName, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
                 this.seq = FileSystem.LineInput(1);
                 Console.WriteLine(this.seq);

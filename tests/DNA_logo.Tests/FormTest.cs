@@ -18,6 +18,8 @@ namespace DNA_logo.Tests
 
         protected FormTest()
         {
+            // Mono's file dialogs fall back to the desktop folder when the folder they last used is gone: a desktop session has one.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             Directory.CreateDirectory(Path.Combine(this.Folder, "run"));
             Environment.CurrentDirectory = Path.Combine(this.Folder, "run");
             this.Form = new Form1();
