@@ -1174,15 +1174,15 @@ namespace DNA_logo
             dialog.ShowDialog();
             string fileName = dialog.FileName;
             string extension = Path.GetExtension(fileName);
-            if (File.Exists(this.dir + @"\myDNALogo.jpg") & (Operators.CompareString(fileName, "", false) != 0))
+            if (File.Exists(this.dir + @"\myDNAlogo.jpg") & (Operators.CompareString(fileName, "", false) != 0))
             {
                 if (Operators.CompareString(extension, ".jpeg", false) == 0)
                 {
-                    FileSystem.FileCopy(this.dir + @"\myDNALogo.jpg", fileName);
+                    FileSystem.FileCopy(this.dir + @"\myDNAlogo.jpg", fileName);
                 }
                 else
                 {
-                    FileSystem.FileCopy(this.dir + @"\myDNALogo.ps", fileName);
+                    FileSystem.FileCopy(this.dir + @"\myDNAlogo.ps", fileName);
                 }
             }
 

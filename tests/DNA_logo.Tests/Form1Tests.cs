@@ -107,6 +107,18 @@ namespace DNA_logo.Tests
             Assert.EndsWith("showpage", ps);
         }
 
+        [Theory]
+        [InlineData("logo.jpeg", "myDNAlogo.jpg")]
+        [InlineData("logo.ps", "myDNAlogo.ps")]
+        public void Save_CopiesTheLogoOfTheChosenType(string name, string written)
+        {
+            this.Form.TextBox8.Text = Plain;
+            this.Form.Button2.PerformClick();
+            string file = Path.Combine(this.Folder, name);
+            this.AnswerDialog(this.Form.Button4, file);
+            Assert.Equal(File.ReadAllBytes(this.Written(written)), File.ReadAllBytes(file));
+        }
+
         [Fact]
         public void Clear_EmptiesTheTextBoxAndPutsTheCursorThere()
         {
