@@ -451,12 +451,12 @@ namespace DNA_logo
                 }
                 this.cons = ((2.0 + (this.pa * this.loga)) + (this.pt * this.logt)) + (this.pg * this.logg);
                 this.cons += this.pc * this.logc;
-                if (this.line < 26)
+                if ((this.line > 0) && (this.line < 26))
                 {
                     this.cons -= this.en[this.line - 1];
                     Console.WriteLine(this.en[this.line - 1]);
                 }
-                else
+                else if (this.line >= 26)
                 {
                     this.en26 = (float)(1.5 / Math.Log(2.0) / this.line);
                     this.cons -= this.en26;
@@ -802,13 +802,18 @@ namespace DNA_logo
             }
             else if ((((double)this.picWidth) / 800.0) >= (this.picHeight / 600.0))
             {
-                this.PictureBox1.Size = new Size(900, (int)System.Math.Round((double)((700.0 * (100 + this.picHeight)) / ((double)(100 + this.picWidth)))));
+                this.PictureBox1.Size = new Size(900, (int)System.Math.Round((double)((900.0 * (100 + this.picHeight)) / ((double)(100 + this.picWidth)))));
             }
             else
             {
-                this.PictureBox1.Size = new Size((int)System.Math.Round((double)((900.0 * (100 + this.picWidth)) / ((double)(100 + this.picHeight)))), 700);
+                this.PictureBox1.Size = new Size((int)System.Math.Round((double)((700.0 * (100 + this.picWidth)) / ((double)(100 + this.picHeight)))), 700);
             }
+            Image old = this.PictureBox1.Image;
             this.PictureBox1.Image = image;
+            old.Dispose();
+            graph.Dispose();
+            pen.Dispose();
+            font.Dispose();
             image.Save(this.dir + @"\myDNAlogo.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
         }
 
@@ -1093,7 +1098,7 @@ namespace DNA_logo
                 for (int i = 0; i <= num; i++)
                 {
                     this.seqArray[i] = FileSystem.LineInput(1);
-                    Strings.Trim(this.seqArray[i]);
+                    this.seqArray[i] = Strings.Trim(this.seqArray[i]);
                     this.individualen = (short)Strings.Len(this.seqArray[i]);
                     if (this.individualen > this.individualenM)
                         this.individualenM = this.individualen;
@@ -1116,18 +1121,24 @@ namespace DNA_logo
             this.individualenM = this.seqlen;
             this.dataArray = new float[(this.seqlen - 1) + 1, 5];
             FileSystem.FileOpen(1, this.dir + @"\logotemp.txt", OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
-            int num = this.seqlen - 1;
-            for (int i = 0; i <= num; i++)
+            try
             {
-                this.seq = FileSystem.LineInput(1);
-                this.tmp = this.seq.Split(new char[] { '\t' });
-                this.dataArray[i, 0] = (float)Conversion.Val(this.tmp[0]);
-                this.dataArray[i, 1] = (float)Conversion.Val(this.tmp[1]);
-                this.dataArray[i, 2] = (float)Conversion.Val(this.tmp[2]);
-                this.dataArray[i, 3] = (float)Conversion.Val(this.tmp[3]);
-                this.dataArray[i, 4] = (float)((((Conversion.Val(this.tmp[0]) + Conversion.Val(this.tmp[1])) + Conversion.Val(this.tmp[2])) + Conversion.Val(this.tmp[3])));
+                int num = this.seqlen - 1;
+                for (int i = 0; i <= num; i++)
+                {
+                    this.seq = FileSystem.LineInput(1);
+                    this.tmp = (this.seq + "\t\t\t").Split(new char[] { '\t' });
+                    this.dataArray[i, 0] = (float)Conversion.Val(this.tmp[0]);
+                    this.dataArray[i, 1] = (float)Conversion.Val(this.tmp[1]);
+                    this.dataArray[i, 2] = (float)Conversion.Val(this.tmp[2]);
+                    this.dataArray[i, 3] = (float)Conversion.Val(this.tmp[3]);
+                    this.dataArray[i, 4] = (float)((((Conversion.Val(this.tmp[0]) + Conversion.Val(this.tmp[1])) + Conversion.Val(this.tmp[2])) + Conversion.Val(this.tmp[3])));
+                }
             }
-            FileSystem.FileClose(new int[] { 1 });
+            finally
+            {
+                FileSystem.FileClose(new int[] { 1 });
+            }
         }
 
         public void drawT(Graphics e, float x, float y, float w, float h)
@@ -1137,6 +1148,7 @@ namespace DNA_logo
             e.ScaleTransform(1f, 0.797f);
             e.DrawString("T", font, Brushes.Red, ((x * 200f) / w) - 67f, (float) ((((y * 200f) / h) - 53f) / 0.797));
             e.ResetTransform();
+            font.Dispose();
         }
 
         public void drawA(Graphics e, float x, float y, float w, float h)
@@ -1146,6 +1158,7 @@ namespace DNA_logo
             e.ScaleTransform(1f, 0.999f);
             e.DrawString("A", font, Brushes.Green, ((x * 200f) / w) - 47f, (float)((((y * 200f) / h) - 53f) / 0.999));
             e.ResetTransform();
+            font.Dispose();
         }
 
         public void drawG(Graphics e, float x, float y, float w, float h)
@@ -1155,6 +1168,7 @@ namespace DNA_logo
             e.ScaleTransform(1f, 0.905f);
             e.DrawString("G", font, Brushes.Orange, (float)(((x * 200f) / w) - 64.5), (float)((((y * 200f) / h) - 48f) / 0.905));
             e.ResetTransform();
+            font.Dispose();
         }
 
         public void drawC(Graphics e, float x, float y, float w, float h)
@@ -1164,6 +1178,7 @@ namespace DNA_logo
             e.ScaleTransform(1f, 0.845f);
             e.DrawString("C", font, Brushes.Blue, ((x * 200f) / w) - 68f, (float)((((y * 200f) / h) - 48f) / 0.845));
             e.ResetTransform();
+            font.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoOptimization | MethodImplOptions.NoInlining)]

@@ -27,6 +27,10 @@ namespace DNA_logo.Tests
         [Fact]
         public void PastedSequences_Create_DrawsBitsLessTheSmallSampleCorrection()
         {
+            // CREATE before any sequence is given draws an empty logo.
+            this.Form.TextBox3.Text = "3";
+            this.Form.Button2.PerformClick();
+            this.AssertHeights(0, 0, 0, 0, 0);
             this.Form.TextBox8.Text = Plain;
             this.Form.Button2.PerformClick();
             this.AssertHeights(0, 0.38453, 0.12818, 0, 0, 0.51271);
@@ -37,6 +41,8 @@ namespace DNA_logo.Tests
         [Fact]
         public void PastedTable_Create_DrawsTheHeightsAsGiven()
         {
+            // The first key typed of a table gives a line of one number.
+            this.Form.TextBox8.Text = "0";
             this.Form.TextBox8.Text = "0.5\t0.25\t0.125\t0\r\n1\t0\t0\t0.5";
             this.Form.Button2.PerformClick();
             Assert.Equal("2", this.Form.TextBox3.Text);
