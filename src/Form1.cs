@@ -55,7 +55,7 @@ namespace DNA_logo
         private bool bits;
         private bool freq;
         private bool compen;
-        private float GCconent;
+        private float GCcontent;
         private float ca;
         private float ct;
         private float cg;
@@ -476,7 +476,7 @@ namespace DNA_logo
             {
                 this.TextBox7.Text = Conversions.ToString(50);
             }
-            this.GCconent = (float)Conversion.Val(this.TextBox7.Text);
+            this.GCcontent = (float)Conversion.Val(this.TextBox7.Text);
             this.startbase = (short)System.Math.Round(Conversion.Val(this.TextBox1.Text));
             this.xMin = (short)System.Math.Round(Conversion.Val(this.TextBox2.Text));
             this.xMax = (short)System.Math.Round(Conversion.Val(this.TextBox3.Text));
@@ -514,10 +514,10 @@ namespace DNA_logo
                             break;
                     }
                 }
-                this.ca = ((float)this.a) / ((100f - this.GCconent));
-                this.ct = ((float)this.t) / ((100f - this.GCconent));
-                this.cg = ((float)this.g) / (this.GCconent);
-                this.cc = ((float)this.c) / (this.GCconent);
+                this.ca = ((float)this.a) / ((100f - this.GCcontent));
+                this.ct = ((float)this.t) / ((100f - this.GCcontent));
+                this.cg = ((float)this.g) / (this.GCcontent);
+                this.cc = ((float)this.c) / (this.GCcontent);
                 if ((this.a + this.g + this.t + this.c) > 0)
                 {
                     this.pa = this.ca / (((this.ca + this.cc) + this.cg) + this.ct);
