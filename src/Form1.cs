@@ -257,7 +257,7 @@ namespace DNA_logo
                     }
                     FileSystem.FileClose(new int[] { 1 });
                     Console.WriteLine("LINE " + Conversions.ToString(this.line));
-                    this.seqArray = new string[(this.line - 1) + 1];
+                    this.seqArray = new string[this.line];
                     FileSystem.FileOpen(1, this.seqfile.FileName, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
                     this.fasSeqNum = 0;
                     while (!FileSystem.EOF(1))
@@ -300,10 +300,9 @@ namespace DNA_logo
                         this.line++;
                     }
                     FileSystem.FileClose(new int[] { 1 });
-                    this.seqArray = new string[(this.line - 1) + 1];
+                    this.seqArray = new string[this.line];
                     FileSystem.FileOpen(1, this.seqfile.FileName, OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
-                    int num = this.line - 1;
-                    for (int i = 0; i <= num; i++)
+                    for (int i = 0; i < this.line; i++)
                     {
                         this.seqArray[i] = FileSystem.LineInput(1);
                         this.individualen = (short)Strings.Len(this.seqArray[i]);
@@ -368,17 +367,14 @@ namespace DNA_logo
             this.xMin = (short)System.Math.Round(Conversion.Val(this.TextBox2.Text));
             this.xMax = (short)System.Math.Round(Conversion.Val(this.TextBox3.Text));
             this.seqlen = (short)((this.xMax - this.xMin) + 1);
-            this.dataArray = new float[(this.seqlen - 1) + 1, 5];
-            int startbase = this.startbase;
-            int num2 = (this.startbase + this.seqlen) - 1;
-            for (int i = startbase; i <= num2; i++)
+            this.dataArray = new float[this.seqlen, 5];
+            for (int i = this.startbase; i < this.startbase + this.seqlen; i++)
             {
                 this.a = 0;
                 this.t = 0;
                 this.g = 0;
                 this.c = 0;
-                int num3 = this.line - 1;
-                for (int j = 0; j <= num3; j++)
+                for (int j = 0; j < this.line; j++)
                 {
                     this.b = Conversions.ToChar(Strings.Mid(this.seqArray[j], i, 1));
                     this.b = Strings.LCase(this.b);
@@ -479,17 +475,14 @@ namespace DNA_logo
             this.xMin = (short)System.Math.Round(Conversion.Val(this.TextBox2.Text));
             this.xMax = (short)System.Math.Round(Conversion.Val(this.TextBox3.Text));
             this.seqlen = (short)((this.xMax - this.xMin) + 1);
-            this.dataArray = new float[(this.seqlen - 1) + 1, 5];
-            int startbase = this.startbase;
-            int num2 = (this.startbase + this.seqlen) - 1;
-            for (int i = startbase; i <= num2; i++)
+            this.dataArray = new float[this.seqlen, 5];
+            for (int i = this.startbase; i < this.startbase + this.seqlen; i++)
             {
                 this.a = 0;
                 this.t = 0;
                 this.g = 0;
                 this.c = 0;
-                int num3 = this.line - 1;
-                for (int j = 0; j <= num3; j++)
+                for (int j = 0; j < this.line; j++)
                 {
                     this.b = Conversions.ToChar(Strings.Mid(this.seqArray[j], i, 1));
                     this.b = Strings.LCase(this.b);
@@ -583,17 +576,14 @@ namespace DNA_logo
             this.xMin = (short)System.Math.Round(Conversion.Val(this.TextBox2.Text));
             this.xMax = (short)System.Math.Round(Conversion.Val(this.TextBox3.Text));
             this.seqlen = (short)((this.xMax - this.xMin) + 1);
-            this.dataArray = new float[(this.seqlen - 1) + 1, 5];
-            int startbase = this.startbase;
-            int num2 = (this.startbase + this.seqlen) - 1;
-            for (int i = startbase; i <= num2; i++)
+            this.dataArray = new float[this.seqlen, 5];
+            for (int i = this.startbase; i < this.startbase + this.seqlen; i++)
             {
                 this.a = 0;
                 this.t = 0;
                 this.g = 0;
                 this.c = 0;
-                int num3 = this.line - 1;
-                for (int j = 0; j <= num3; j++)
+                for (int j = 0; j < this.line; j++)
                 {
                     this.b = Conversions.ToChar(Strings.Mid(this.seqArray[j], i, 1));
                     this.b = Strings.LCase(this.b);
@@ -657,8 +647,7 @@ namespace DNA_logo
             Graphics graph = Graphics.FromImage((Image)image);
             graph.Clear(Color.White);
             this.baseWidth = (float)(((double)this.picWidth) / ((double)this.seqlen));
-            int num = this.seqlen - 1;
-            for (int i = 0; i <= num; i++)
+            for (int i = 0; i < this.seqlen; i++)
             {
                 this.baseArray[0, 0] = this.dataArray[i, 0];
                 this.baseArray[0, 1] = 1f;
@@ -827,8 +816,7 @@ namespace DNA_logo
             FileSystem.Print(1, new object[] { "/drawG{\rgsave\r/Helvetica-Bold findfont 277 scalefont setfont\r1 0.8 0 setrgbcolor \rnewpath\rmoveto\rscale\r-12.4 4.99 rmoveto\r1.0775 0.95 scale\r(G)show\rgrestore\r} def\r" });
             FileSystem.Print(1, new object[] { "/drawC{\rgsave\r/Helvetica-Bold findfont 277 scalefont setfont\r0 0 0.85 setrgbcolor \rnewpath\rmoveto\rscale\r-14.7 4.6 rmoveto\r1.139 0.9645 scale\r(C)show\rgrestore\r} def\r" });
             this.baseWidth = (float)(((double)500) / ((double)this.seqlen));
-            int num = this.seqlen - 1;
-            for (int i = 0; i <= num; i++)
+            for (int i = 0; i < this.seqlen; i++)
             {
                 this.baseArray[0, 0] = this.dataArray[i, 0];
                 this.baseArray[0, 1] = 1f;
@@ -1047,7 +1035,7 @@ namespace DNA_logo
                 }
                 FileSystem.FileClose(new int[] { 1 });
                 Console.WriteLine("LINE " + Conversions.ToString(this.line));
-                this.seqArray = new string[(this.line - 1) + 1];
+                this.seqArray = new string[this.line];
                 FileSystem.FileOpen(1, this.dir + @"\logotemp.txt", OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
                 this.fasSeqNum = 0;
                 while (!FileSystem.EOF(1))
@@ -1090,10 +1078,9 @@ namespace DNA_logo
                     this.line++;
                 }
                 FileSystem.FileClose(new int[] { 1 });
-                this.seqArray = new string[(this.line - 1) + 1];
+                this.seqArray = new string[this.line];
                 FileSystem.FileOpen(1, this.dir + @"\logotemp.txt", OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
-                int num = this.line - 1;
-                for (int i = 0; i <= num; i++)
+                for (int i = 0; i < this.line; i++)
                 {
                     this.seqArray[i] = FileSystem.LineInput(1);
                     this.seqArray[i] = Strings.Trim(this.seqArray[i]);
@@ -1117,12 +1104,11 @@ namespace DNA_logo
             }
             FileSystem.FileClose(new int[] { 1 });
             this.individualenM = this.seqlen;
-            this.dataArray = new float[(this.seqlen - 1) + 1, 5];
+            this.dataArray = new float[this.seqlen, 5];
             FileSystem.FileOpen(1, this.dir + @"\logotemp.txt", OpenMode.Input, OpenAccess.Default, OpenShare.Default, -1);
             try
             {
-                int num = this.seqlen - 1;
-                for (int i = 0; i <= num; i++)
+                for (int i = 0; i < this.seqlen; i++)
                 {
                     this.seq = FileSystem.LineInput(1);
                     this.tmp = (this.seq + "\t\t\t").Split(new char[] { '\t' });
