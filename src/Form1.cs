@@ -674,11 +674,10 @@ namespace DNA_logo
                 {
                     this.baseArray[3, 0] = 0f;
                 }
-                int num3 = 0;
+                int pass = 0;
                 do
                 {
-                    int num4 = (4 - num3) - 2;
-                    for (int j = 0; j <= num4; j++)
+                    for (int j = 0; j <= 2 - pass; j++)
                     {
                         if (this.baseArray[j, 0] < this.baseArray[j + 1, 0])
                         {
@@ -690,15 +689,15 @@ namespace DNA_logo
                             this.baseArray[j + 1, 1] = this.tempB;
                         }
                     }
-                    num3++;
+                    pass++;
                 }
-                while (num3 <= 2);
+                while (pass <= 2);
                 this.yBase = 20f + ((this.yMax - this.baseArray[4, 0]) / this.yMax) * this.picHeight;
-                int num5 = 0;
+                int letter = 0;
                 do
                 {
-                    this.picName = Conversions.ToString(this.baseArray[num5, 1]);
-                    this.baseHeight = (this.baseArray[num5, 0] * this.picHeight) / this.yMax;
+                    this.picName = Conversions.ToString(this.baseArray[letter, 1]);
+                    this.baseHeight = (this.baseArray[letter, 0] * this.picHeight) / this.yMax;
                     if (this.baseHeight != 0f)
                     {
                         if (Conversions.ToDouble(this.picName) == 1.0)
@@ -711,77 +710,71 @@ namespace DNA_logo
                             this.drawC(graph, 80f + (i * this.baseWidth), this.yBase, this.baseWidth, this.baseHeight);
                     }
                     this.yBase += this.baseHeight;
-                    num5++;
+                    letter++;
                 }
-                while (num5 <= 3);
+                while (letter <= 3);
             }
             graph.ScaleTransform(1f, 1f);
             Pen pen = new Pen(Color.Black);
-            float num2 = (float)Conversion.Val(this.TextBox12.Text);
-            pen.Width = num2;
-            graph.DrawLine(pen, 80f, 20f - (num2 / 2f), 80f, 20 + this.picHeight);
-            graph.DrawLine(pen, 73f, 20 + this.picHeight, 80 + this.picWidth + (num2 / 2f), 20 + this.picHeight);
-            float num7 = (float)((Conversion.Val(this.TextBox10.Text) / ((double)this.yMax)) * this.picHeight);
-            float num6 = 0f;
+            float lineWidth = (float)Conversion.Val(this.TextBox12.Text);
+            pen.Width = lineWidth;
+            graph.DrawLine(pen, 80f, 20f - (lineWidth / 2f), 80f, 20 + this.picHeight);
+            graph.DrawLine(pen, 73f, 20 + this.picHeight, 80 + this.picWidth + (lineWidth / 2f), 20 + this.picHeight);
+            float yUnitHeight = (float)((Conversion.Val(this.TextBox10.Text) / ((double)this.yMax)) * this.picHeight);
+            float xUnitWidth = 0f;
             if (Operators.CompareString(this.TextBox9.Text, "", false) != 0)
             {
-                num6 = (float)(Conversion.Val(this.TextBox9.Text) * this.baseWidth);
+                xUnitWidth = (float)(Conversion.Val(this.TextBox9.Text) * this.baseWidth);
             }
             else
             {
-                num6 = (float)((Conversion.Int(this.seqlen / 10.0) + 1.0) * this.baseWidth);
+                xUnitWidth = (float)((Conversion.Int(this.seqlen / 10.0) + 1.0) * this.baseWidth);
                 this.TextBox9.Text = Conversions.ToString(Conversion.Int(this.seqlen / 10.0) + 1.0);
             }
-            int num8 = (int)System.Math.Round((double)Conversion.Int(this.picWidth / num6));
-            int num9 = (int)System.Math.Round((double)(this.picHeight / num7));
-            float num10 = (float)Conversion.Val(this.TextBox11.Text);
-            Font font = new Font("arial", num10, FontStyle.Regular);
-            StringFormat format = new StringFormat();
-            format.Alignment = StringAlignment.Center;
-            StringFormat format2 = new StringFormat();
-            format2.Alignment = StringAlignment.Far;
-            float num11 = Strings.Len(Conversion.Val(this.TextBox10.Text).ToString());
+            int xTicks = (int)System.Math.Round((double)Conversion.Int(this.picWidth / xUnitWidth));
+            int yTicks = (int)System.Math.Round((double)(this.picHeight / yUnitHeight));
+            float fontSize = (float)Conversion.Val(this.TextBox11.Text);
+            Font font = new Font("arial", fontSize, FontStyle.Regular);
+            StringFormat centered = new StringFormat();
+            centered.Alignment = StringAlignment.Center;
+            StringFormat rightAligned = new StringFormat();
+            rightAligned.Alignment = StringAlignment.Far;
+            float yLabelLength = Strings.Len(Conversion.Val(this.TextBox10.Text).ToString());
             if (Operators.CompareString(this.ComboBox2.Text, "1", false) == 0)
             {
-                int num12 = num8;
-                for (int k = 1; k <= num12; k++)
+                for (int k = 1; k <= xTicks; k++)
                 {
-                    graph.DrawLine(pen, 80f + (k * num6) - (this.baseWidth / 2f), 20 + this.picHeight, 80f + (k * num6) - (this.baseWidth / 2f), 0x1b + this.picHeight);
-                    graph.DrawString(Conversions.ToString((double)(((Conversion.Val(this.TextBox9.Text) * k) + this.xMin) - 1.0)), font, Brushes.Black, (float)(80f + (k * num6) - (0.5 * this.baseWidth)), (float)(30 + this.picHeight), format);
+                    graph.DrawLine(pen, 80f + (k * xUnitWidth) - (this.baseWidth / 2f), 20 + this.picHeight, 80f + (k * xUnitWidth) - (this.baseWidth / 2f), 0x1b + this.picHeight);
+                    graph.DrawString(Conversions.ToString((double)(((Conversion.Val(this.TextBox9.Text) * k) + this.xMin) - 1.0)), font, Brushes.Black, (float)(80f + (k * xUnitWidth) - (0.5 * this.baseWidth)), (float)(30 + this.picHeight), centered);
                 }
             }
             else
             {
-                int num13 = num8;
-                for (int k = 0; k <= num13; k++)
+                for (int k = 0; k <= xTicks; k++)
                 {
-                    graph.DrawLine(pen, 80f + (k * num6) + (this.baseWidth / 2f), 20 + this.picHeight, 80f + (k * num6) + (this.baseWidth / 2f), 0x1b + this.picHeight);
-                    graph.DrawString(Conversions.ToString((double)((Conversion.Val(this.TextBox9.Text) * k) + this.xMin)), font, Brushes.Black, (float)(80f + (k * num6) + (0.5 * this.baseWidth)), (float)(30 + this.picHeight), format);
+                    graph.DrawLine(pen, 80f + (k * xUnitWidth) + (this.baseWidth / 2f), 20 + this.picHeight, 80f + (k * xUnitWidth) + (this.baseWidth / 2f), 0x1b + this.picHeight);
+                    graph.DrawString(Conversions.ToString((double)((Conversion.Val(this.TextBox9.Text) * k) + this.xMin)), font, Brushes.Black, (float)(80f + (k * xUnitWidth) + (0.5 * this.baseWidth)), (float)(30 + this.picHeight), centered);
                 }
             }
-            int num14 = num9;
-            for (int l = 0; l <= num14; l++)
+            for (int l = 0; l <= yTicks; l++)
             {
-                graph.DrawLine(pen, 80f, (20 + this.picHeight) - (l * num7), 73f, (20 + this.picHeight) - (l * num7));
-                graph.DrawString(Strings.Mid((Conversion.Val(this.TextBox10.Text) * l).ToString("0.0000"), 1, (int)System.Math.Round((double)num11)), font, Brushes.Black, 70f, ((float)(((20.0 - (num10 / 1.5)) + this.picHeight) - (l * num7))), format2);
+                graph.DrawLine(pen, 80f, (20 + this.picHeight) - (l * yUnitHeight), 73f, (20 + this.picHeight) - (l * yUnitHeight));
+                graph.DrawString(Strings.Mid((Conversion.Val(this.TextBox10.Text) * l).ToString("0.0000"), 1, (int)System.Math.Round((double)yLabelLength)), font, Brushes.Black, 70f, ((float)(((20.0 - (fontSize / 1.5)) + this.picHeight) - (l * yUnitHeight))), rightAligned);
             }
-            string str = "";
-            string str2 = "";
+            string title = "";
             if (this.RadioButton1.Checked == true)
             {
-                str = "Bits";
-                str2 = " 260";
+                title = "Bits";
             }
             else
             {
-                str = "Frequency";
-                str2 = " 235";
+                title = "Frequency";
             }
             Matrix matrix = new Matrix();
             Point point = new Point(10, (int)System.Math.Round((double)((this.picHeight / 2.0) + 40.0)));
             matrix.RotateAt(-90f, point);
             graph.Transform = matrix;
-            graph.DrawString(str, font, Brushes.Black, (float)point.X, (float)point.Y);
+            graph.DrawString(title, font, Brushes.Black, (float)point.X, (float)point.Y);
             graph.RotateTransform(90f, MatrixOrder.Append);
             if ((this.picWidth <= 800) && (this.picHeight <= 600))
             {
@@ -843,11 +836,10 @@ namespace DNA_logo
                 {
                     this.baseArray[3, 0] = 0f;
                 }
-                int num3 = 0;
+                int pass = 0;
                 do
                 {
-                    int num4 = (4 - num3) - 2;
-                    for (int j = 0; j <= num4; j++)
+                    for (int j = 0; j <= 2 - pass; j++)
                     {
                         if (this.baseArray[j, 0] > this.baseArray[j + 1, 0])
                         {
@@ -859,15 +851,15 @@ namespace DNA_logo
                             this.baseArray[j + 1, 1] = this.tempB;
                         }
                     }
-                    num3++;
+                    pass++;
                 }
-                while (num3 <= 2);
+                while (pass <= 2);
                 this.yBase = 100f;
-                int num5 = 0;
+                int letter = 0;
                 do
                 {
-                    this.picName = Conversions.ToString(this.baseArray[num5, 1]);
-                    this.baseHeight = (this.baseArray[num5, 0]*350f) / this.yMax;
+                    this.picName = Conversions.ToString(this.baseArray[letter, 1]);
+                    this.baseHeight = (this.baseArray[letter, 0]*350f) / this.yMax;
                     if (this.baseHeight != 0f)
                     {
                         if (Conversions.ToDouble(this.picName) == 1.0)
@@ -892,72 +884,68 @@ namespace DNA_logo
                         }
                     }
                     this.yBase += this.baseHeight;
-                    num5++;
+                    letter++;
                 }
-                while (num5 <= 3);
+                while (letter <= 3);
             }
-            float num2 = (float) Conversion.Val(this.TextBox12.Text);
+            float lineWidth = (float) Conversion.Val(this.TextBox12.Text);
             FileSystem.Print(1, new object[] { "newpath\r" });
-            FileSystem.Print(1, new object[] { Conversions.ToString(num2) + " setlinewidth\r" });
-            FileSystem.Print(1, new object[] { "100 " + (450f + (num2 / 2f)).ToString() + " moveto\r100 100 lineto\r" });
+            FileSystem.Print(1, new object[] { Conversions.ToString(lineWidth) + " setlinewidth\r" });
+            FileSystem.Print(1, new object[] { "100 " + (450f + (lineWidth / 2f)).ToString() + " moveto\r100 100 lineto\r" });
             FileSystem.Print(1, new object[] { "600 100 lineto\r" });
             FileSystem.Print(1, new object[] { "/Helvetica-Bold findfont 18 scalefont setfont\r" });
-            float num7 = (float) Conversion.Val(this.TextBox10.Text);
-            float num6 = 0f;
+            float yUnit = (float) Conversion.Val(this.TextBox10.Text);
+            float xUnitWidth = 0f;
             if (Operators.CompareString(this.TextBox9.Text, "", false) != 0)
             {
-                num6 = (float) (Conversion.Val(this.TextBox9.Text) * this.baseWidth);
+                xUnitWidth = (float) (Conversion.Val(this.TextBox9.Text) * this.baseWidth);
             }
             else
             {
-                num6 = (float) ((Conversion.Int((double) (this.seqlen / 10.0)) + 1.0) * this.baseWidth);
+                xUnitWidth = (float) ((Conversion.Int((double) (this.seqlen / 10.0)) + 1.0) * this.baseWidth);
                 this.TextBox9.Text = Conversions.ToString((double) (Conversion.Int((double) (this.seqlen / 10.0)) + 1.0));
             }
-            int num8 = (int) System.Math.Round((double) Conversion.Int((double) (((float) 500f / num6))));
-            int num9 = (int) System.Math.Round((double) (this.yMax / num7));
-            float num10 = (float) Conversion.Val(this.TextBox11.Text);
+            int xTicks = (int) System.Math.Round((double) Conversion.Int((double) (((float) 500f / xUnitWidth))));
+            int yTicks = (int) System.Math.Round((double) (this.yMax / yUnit));
             if (Operators.CompareString(this.ComboBox2.Text, "1", false) == 0)
             {
-                int num11 = num8;
-                for (int k = 1; k <= num11; k++)
+                for (int k = 1; k <= xTicks; k++)
                 {
-                    float num12 = Strings.Len(((Conversion.Val(this.TextBox9.Text) * k) + this.xMin - 1.0).ToString());
-                    FileSystem.Print(1, new object[] { ((100f + (k*num6)) - (this.baseWidth/2f)).ToString() + " 100 moveto\r" + ((100f + (k*num6)) - (this.baseWidth/2f)).ToString() + " 93 lineto\r" });
-                    FileSystem.Print(1, new object[] { (((100f + (k*num6)) - (this.baseWidth/2f)) - (5.0*num12)).ToString() + " 70 moveto\r(" + ((Conversion.Val(this.TextBox9.Text)*k) + this.xMin - 1.0).ToString() + ")show\r" });
+                    float labelLength = Strings.Len(((Conversion.Val(this.TextBox9.Text) * k) + this.xMin - 1.0).ToString());
+                    FileSystem.Print(1, new object[] { ((100f + (k*xUnitWidth)) - (this.baseWidth/2f)).ToString() + " 100 moveto\r" + ((100f + (k*xUnitWidth)) - (this.baseWidth/2f)).ToString() + " 93 lineto\r" });
+                    FileSystem.Print(1, new object[] { (((100f + (k*xUnitWidth)) - (this.baseWidth/2f)) - (5.0*labelLength)).ToString() + " 70 moveto\r(" + ((Conversion.Val(this.TextBox9.Text)*k) + this.xMin - 1.0).ToString() + ")show\r" });
                 }
             }
             else
             {
-                int num13 = num8;
-                for (int k = 0; k <= num13; k++)
+                for (int k = 0; k <= xTicks; k++)
                 {
-                    float num14 = Strings.Len(((Conversion.Val(this.TextBox9.Text)*k) + this.xMin).ToString());
-                    FileSystem.Print(1, new object[] { ((100f + (k*num6)) + (this.baseWidth/2f)).ToString() + " 100 moveto\r" + ((100f + (k*num6)) + (this.baseWidth/2f)).ToString() + " 93 lineto\r" });
-                    FileSystem.Print(1, new object[] { (((100f + (k*num6)) + (this.baseWidth/2f)) - (5.0*num14)).ToString() + " 70 moveto\r(" + ((Conversion.Val(this.TextBox9.Text)*k) + this.xMin).ToString() + ")show\r" });
+                    float labelLength = Strings.Len(((Conversion.Val(this.TextBox9.Text)*k) + this.xMin).ToString());
+                    FileSystem.Print(1, new object[] { ((100f + (k*xUnitWidth)) + (this.baseWidth/2f)).ToString() + " 100 moveto\r" + ((100f + (k*xUnitWidth)) + (this.baseWidth/2f)).ToString() + " 93 lineto\r" });
+                    FileSystem.Print(1, new object[] { (((100f + (k*xUnitWidth)) + (this.baseWidth/2f)) - (5.0*labelLength)).ToString() + " 70 moveto\r(" + ((Conversion.Val(this.TextBox9.Text)*k) + this.xMin).ToString() + ")show\r" });
                 }
             }
-            float num15 = Strings.Len(num7.ToString());
-            int num16 = num9;
-            for (int l = 0; l <= num16; l++)
+            float yLabelLength = Strings.Len(yUnit.ToString());
+            for (int l = 0; l <= yTicks; l++)
             {
-                float num17 = 100f + (((l * 350) / this.yMax) * num7);
-                FileSystem.Print(1, new object[] { "100 " + num17.ToString() + " moveto\r93 " + num17.ToString() + " lineto\r" });
-                FileSystem.Print(1, new object[] { (80.0 - (6.2*num15)).ToString() + " " + (num17 - 6f).ToString() + " moveto\r(" + Strings.Mid((Conversion.Val(this.TextBox10.Text)*l).ToString("0.0000"), 1, (int) System.Math.Round((double) num15)) + ")show\r" });
+                float tickY = 100f + (((l * 350) / this.yMax) * yUnit);
+                FileSystem.Print(1, new object[] { "100 " + tickY.ToString() + " moveto\r93 " + tickY.ToString() + " lineto\r" });
+                FileSystem.Print(1, new object[] { (80.0 - (6.2*yLabelLength)).ToString() + " " + (tickY - 6f).ToString() + " moveto\r(" + Strings.Mid((Conversion.Val(this.TextBox10.Text)*l).ToString("0.0000"), 1, (int) System.Math.Round((double) yLabelLength)) + ")show\r" });
             }
-            string str = "";
-            string str2 = "";
+            string title = "";
+            string titleY = "";
             if (this.RadioButton1.Checked == true)
             {
-                str = "(Bits)";
-                str2 = " 260";
+                title = "(Bits)";
+                titleY = " 260";
             }
             else
             {
-                str = "(Frequency)";
-                str2 = " 235";
+                title = "(Frequency)";
+                titleY = " 235";
             }
             FileSystem.Print(1, new object[] { "/Helvetica-Bold findfont 22 scalefont setfont\r" });
-            FileSystem.Print(1, new object[] { (65.0 - (6.2*num15)).ToString() + str2 + " moveto\r90 rotate\r" + str + " show\r-90 rotate\r" });
+            FileSystem.Print(1, new object[] { (65.0 - (6.2*yLabelLength)).ToString() + titleY + " moveto\r90 rotate\r" + title + " show\r-90 rotate\r" });
             FileSystem.Print(1, new object[] { "stroke\r" });
             FileSystem.Print(1, new object[] { "showpage" });
             FileSystem.FileClose(new int[] { 1 });
