@@ -338,7 +338,7 @@ namespace DNA_logo
             }
             if (Operators.CompareString(this.TextBox3.Text, "", false) == 0)
             {
-                this.TextBox3.Text = Conversions.ToString((int)this.individualenM);
+                this.TextBox3.Text = Conversions.ToString(this.individualenM);
             }
             if (this.seqInput)
             {
@@ -399,10 +399,10 @@ namespace DNA_logo
                 }
                 if ((this.a + this.g + this.t + this.c) > 0)
                 {
-                    this.pa = ((double)this.a) / ((double)((this.a + this.c) + this.g + this.t));
-                    this.pt = ((double)this.t) / ((double)((this.a + this.c) + this.g + this.t));
-                    this.pg = ((double)this.g) / ((double)((this.a + this.c) + this.g + this.t));
-                    this.pc = ((double)this.c) / ((double)((this.a + this.c) + this.g + this.t));
+                    this.pa = (double)this.a / (this.a + this.c + this.g + this.t);
+                    this.pt = (double)this.t / (this.a + this.c + this.g + this.t);
+                    this.pg = (double)this.g / (this.a + this.c + this.g + this.t);
+                    this.pc = (double)this.c / (this.a + this.c + this.g + this.t);
                 }
                 else
                 {
@@ -505,10 +505,10 @@ namespace DNA_logo
                             break;
                     }
                 }
-                this.ca = ((float)this.a) / ((100f - this.GCcontent));
-                this.ct = ((float)this.t) / ((100f - this.GCcontent));
-                this.cg = ((float)this.g) / (this.GCcontent);
-                this.cc = ((float)this.c) / (this.GCcontent);
+                this.ca = this.a / (100f - this.GCcontent);
+                this.ct = this.t / (100f - this.GCcontent);
+                this.cg = this.g / this.GCcontent;
+                this.cc = this.c / this.GCcontent;
                 if ((this.a + this.g + this.t + this.c) > 0)
                 {
                     this.pa = this.ca / (((this.ca + this.cc) + this.cg) + this.ct);
@@ -608,10 +608,10 @@ namespace DNA_logo
                 }
                 if ((this.a + this.g + this.t + this.c) > 0)
                 {
-                    this.pa = ((double)this.a) / ((double)((this.a + this.c) + this.g + this.t));
-                    this.pt = ((double)this.t) / ((double)((this.a + this.c) + this.g + this.t));
-                    this.pg = ((double)this.g) / ((double)((this.a + this.c) + this.g + this.t));
-                    this.pc = ((double)this.c) / ((double)((this.a + this.c) + this.g + this.t));
+                    this.pa = (double)this.a / (this.a + this.c + this.g + this.t);
+                    this.pt = (double)this.t / (this.a + this.c + this.g + this.t);
+                    this.pg = (double)this.g / (this.a + this.c + this.g + this.t);
+                    this.pc = (double)this.c / (this.a + this.c + this.g + this.t);
                 }
                 else
                 {
@@ -644,9 +644,9 @@ namespace DNA_logo
             this.picWidth = (int)System.Math.Round(Conversion.Val(this.TextBox5.Text));
             this.picHeight = (int)System.Math.Round(Conversion.Val(this.TextBox6.Text));
             Bitmap image = new Bitmap(100 + this.picWidth, 100 + this.picHeight);
-            Graphics graph = Graphics.FromImage((Image)image);
+            Graphics graph = Graphics.FromImage(image);
             graph.Clear(Color.White);
-            this.baseWidth = (float)(((double)this.picWidth) / ((double)this.seqlen));
+            this.baseWidth = (float)((double)this.picWidth / this.seqlen);
             for (int i = 0; i < this.seqlen; i++)
             {
                 this.baseArray[0, 0] = this.dataArray[i, 0];
@@ -684,7 +684,7 @@ namespace DNA_logo
                             this.tempCons = Conversions.ToString(this.baseArray[j + 1, 0]);
                             this.baseArray[j + 1, 0] = this.baseArray[j, 0];
                             this.baseArray[j, 0] = Conversions.ToSingle(this.tempCons);
-                            this.tempB = (byte)System.Math.Round((double)this.baseArray[j, 1]);
+                            this.tempB = (byte)System.Math.Round(this.baseArray[j, 1]);
                             this.baseArray[j, 1] = this.baseArray[j + 1, 1];
                             this.baseArray[j + 1, 1] = this.tempB;
                         }
@@ -720,7 +720,7 @@ namespace DNA_logo
             pen.Width = lineWidth;
             graph.DrawLine(pen, 80f, 20f - (lineWidth / 2f), 80f, 20 + this.picHeight);
             graph.DrawLine(pen, 73f, 20 + this.picHeight, 80 + this.picWidth + (lineWidth / 2f), 20 + this.picHeight);
-            float yUnitHeight = (float)((Conversion.Val(this.TextBox10.Text) / ((double)this.yMax)) * this.picHeight);
+            float yUnitHeight = (float)((Conversion.Val(this.TextBox10.Text) / this.yMax) * this.picHeight);
             float xUnitWidth = 0f;
             if (Operators.CompareString(this.TextBox9.Text, "", false) != 0)
             {
@@ -731,8 +731,8 @@ namespace DNA_logo
                 xUnitWidth = (float)((Conversion.Int(this.seqlen / 10.0) + 1.0) * this.baseWidth);
                 this.TextBox9.Text = Conversions.ToString(Conversion.Int(this.seqlen / 10.0) + 1.0);
             }
-            int xTicks = (int)System.Math.Round((double)Conversion.Int(this.picWidth / xUnitWidth));
-            int yTicks = (int)System.Math.Round((double)(this.picHeight / yUnitHeight));
+            int xTicks = (int)System.Math.Round(Conversion.Int(this.picWidth / xUnitWidth));
+            int yTicks = (int)System.Math.Round(this.picHeight / yUnitHeight);
             float fontSize = (float)Conversion.Val(this.TextBox11.Text);
             Font font = new Font("arial", fontSize, FontStyle.Regular);
             StringFormat centered = new StringFormat();
@@ -745,7 +745,7 @@ namespace DNA_logo
                 for (int k = 1; k <= xTicks; k++)
                 {
                     graph.DrawLine(pen, 80f + (k * xUnitWidth) - (this.baseWidth / 2f), 20 + this.picHeight, 80f + (k * xUnitWidth) - (this.baseWidth / 2f), 0x1b + this.picHeight);
-                    graph.DrawString(Conversions.ToString((double)(((Conversion.Val(this.TextBox9.Text) * k) + this.xMin) - 1.0)), font, Brushes.Black, (float)(80f + (k * xUnitWidth) - (0.5 * this.baseWidth)), (float)(30 + this.picHeight), centered);
+                    graph.DrawString(Conversions.ToString(((Conversion.Val(this.TextBox9.Text) * k) + this.xMin) - 1.0), font, Brushes.Black, (float)(80f + (k * xUnitWidth) - (0.5 * this.baseWidth)), 30 + this.picHeight, centered);
                 }
             }
             else
@@ -753,13 +753,13 @@ namespace DNA_logo
                 for (int k = 0; k <= xTicks; k++)
                 {
                     graph.DrawLine(pen, 80f + (k * xUnitWidth) + (this.baseWidth / 2f), 20 + this.picHeight, 80f + (k * xUnitWidth) + (this.baseWidth / 2f), 0x1b + this.picHeight);
-                    graph.DrawString(Conversions.ToString((double)((Conversion.Val(this.TextBox9.Text) * k) + this.xMin)), font, Brushes.Black, (float)(80f + (k * xUnitWidth) + (0.5 * this.baseWidth)), (float)(30 + this.picHeight), centered);
+                    graph.DrawString(Conversions.ToString((Conversion.Val(this.TextBox9.Text) * k) + this.xMin), font, Brushes.Black, (float)(80f + (k * xUnitWidth) + (0.5 * this.baseWidth)), 30 + this.picHeight, centered);
                 }
             }
             for (int l = 0; l <= yTicks; l++)
             {
                 graph.DrawLine(pen, 80f, (20 + this.picHeight) - (l * yUnitHeight), 73f, (20 + this.picHeight) - (l * yUnitHeight));
-                graph.DrawString(Strings.Mid((Conversion.Val(this.TextBox10.Text) * l).ToString("0.0000"), 1, (int)System.Math.Round((double)yLabelLength)), font, Brushes.Black, 70f, ((float)(((20.0 - (fontSize / 1.5)) + this.picHeight) - (l * yUnitHeight))), rightAligned);
+                graph.DrawString(Strings.Mid((Conversion.Val(this.TextBox10.Text) * l).ToString("0.0000"), 1, (int)System.Math.Round(yLabelLength)), font, Brushes.Black, 70f, ((float)(((20.0 - (fontSize / 1.5)) + this.picHeight) - (l * yUnitHeight))), rightAligned);
             }
             string title = "";
             if (this.RadioButton1.Checked == true)
@@ -771,22 +771,22 @@ namespace DNA_logo
                 title = "Frequency";
             }
             Matrix matrix = new Matrix();
-            Point point = new Point(10, (int)System.Math.Round((double)((this.picHeight / 2.0) + 40.0)));
+            Point point = new Point(10, (int)System.Math.Round((this.picHeight / 2.0) + 40.0));
             matrix.RotateAt(-90f, point);
             graph.Transform = matrix;
-            graph.DrawString(title, font, Brushes.Black, (float)point.X, (float)point.Y);
+            graph.DrawString(title, font, Brushes.Black, point.X, point.Y);
             graph.RotateTransform(90f, MatrixOrder.Append);
             if ((this.picWidth <= 800) && (this.picHeight <= 600))
             {
                 this.PictureBox1.Size = new Size(100 + this.picWidth, 100 + this.picHeight);
             }
-            else if ((((double)this.picWidth) / 800.0) >= (this.picHeight / 600.0))
+            else if ((this.picWidth / 800.0) >= (this.picHeight / 600.0))
             {
-                this.PictureBox1.Size = new Size(900, (int)System.Math.Round((double)((900.0 * (100 + this.picHeight)) / ((double)(100 + this.picWidth)))));
+                this.PictureBox1.Size = new Size(900, (int)System.Math.Round((900.0 * (100 + this.picHeight)) / (100 + this.picWidth)));
             }
             else
             {
-                this.PictureBox1.Size = new Size((int)System.Math.Round((double)((700.0 * (100 + this.picWidth)) / ((double)(100 + this.picHeight)))), 700);
+                this.PictureBox1.Size = new Size((int)System.Math.Round((700.0 * (100 + this.picWidth)) / (100 + this.picHeight)), 700);
             }
             Image old = this.PictureBox1.Image;
             this.PictureBox1.Image = image;
@@ -808,7 +808,7 @@ namespace DNA_logo
             FileSystem.Print(1, new object[] { "/drawT{\rgsave\r/Helvetica-Bold findfont 277 scalefont setfont\r1 0 0 setrgbcolor \rnewpath\rmoveto\rscale\r-5.8 0.03 rmoveto\r1.238 1.0039 scale\r(T)show\rgrestore\r} def\r" });
             FileSystem.Print(1, new object[] { "/drawG{\rgsave\r/Helvetica-Bold findfont 277 scalefont setfont\r1 0.8 0 setrgbcolor \rnewpath\rmoveto\rscale\r-12.4 4.99 rmoveto\r1.0775 0.95 scale\r(G)show\rgrestore\r} def\r" });
             FileSystem.Print(1, new object[] { "/drawC{\rgsave\r/Helvetica-Bold findfont 277 scalefont setfont\r0 0 0.85 setrgbcolor \rnewpath\rmoveto\rscale\r-14.7 4.6 rmoveto\r1.139 0.9645 scale\r(C)show\rgrestore\r} def\r" });
-            this.baseWidth = (float)(((double)500) / ((double)this.seqlen));
+            this.baseWidth = (float)(500.0 / this.seqlen);
             for (int i = 0; i < this.seqlen; i++)
             {
                 this.baseArray[0, 0] = this.dataArray[i, 0];
@@ -846,7 +846,7 @@ namespace DNA_logo
                             this.tempCons = Conversions.ToString(this.baseArray[j + 1, 0]);
                             this.baseArray[j + 1, 0] = this.baseArray[j, 0];
                             this.baseArray[j, 0] = Conversions.ToSingle(this.tempCons);
-                            this.tempB = (byte) System.Math.Round((double) this.baseArray[j, 1]);
+                            this.tempB = (byte) System.Math.Round(this.baseArray[j, 1]);
                             this.baseArray[j, 1] = this.baseArray[j + 1, 1];
                             this.baseArray[j + 1, 1] = this.tempB;
                         }
@@ -902,11 +902,11 @@ namespace DNA_logo
             }
             else
             {
-                xUnitWidth = (float) ((Conversion.Int((double) (this.seqlen / 10.0)) + 1.0) * this.baseWidth);
-                this.TextBox9.Text = Conversions.ToString((double) (Conversion.Int((double) (this.seqlen / 10.0)) + 1.0));
+                xUnitWidth = (float) ((Conversion.Int(this.seqlen / 10.0) + 1.0) * this.baseWidth);
+                this.TextBox9.Text = Conversions.ToString(Conversion.Int(this.seqlen / 10.0) + 1.0);
             }
-            int xTicks = (int) System.Math.Round((double) Conversion.Int((double) (((float) 500f / xUnitWidth))));
-            int yTicks = (int) System.Math.Round((double) (this.yMax / yUnit));
+            int xTicks = (int) System.Math.Round(Conversion.Int(500f / xUnitWidth));
+            int yTicks = (int) System.Math.Round(this.yMax / yUnit);
             if (Operators.CompareString(this.ComboBox2.Text, "1", false) == 0)
             {
                 for (int k = 1; k <= xTicks; k++)
@@ -930,7 +930,7 @@ namespace DNA_logo
             {
                 float tickY = 100f + (((l * 350) / this.yMax) * yUnit);
                 FileSystem.Print(1, new object[] { "100 " + tickY.ToString() + " moveto\r93 " + tickY.ToString() + " lineto\r" });
-                FileSystem.Print(1, new object[] { (80.0 - (6.2*yLabelLength)).ToString() + " " + (tickY - 6f).ToString() + " moveto\r(" + Strings.Mid((Conversion.Val(this.TextBox10.Text)*l).ToString("0.0000"), 1, (int) System.Math.Round((double) yLabelLength)) + ")show\r" });
+                FileSystem.Print(1, new object[] { (80.0 - (6.2*yLabelLength)).ToString() + " " + (tickY - 6f).ToString() + " moveto\r(" + Strings.Mid((Conversion.Val(this.TextBox10.Text)*l).ToString("0.0000"), 1, (int) System.Math.Round(yLabelLength)) + ")show\r" });
             }
             string title = "";
             string titleY = "";
@@ -1262,8 +1262,8 @@ namespace DNA_logo
             this.PictureBox1.AccessibleRole = AccessibleRole.ScrollBar;
             this.PictureBox1.Anchor = ((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right;
             this.PictureBox1.BackColor = Color.Silver;
-            this.PictureBox1.Image = (Image)My.Resources.Resources.By_Brarorio_Pelvetec1;
-            this.PictureBox1.InitialImage = (Image)My.Resources.Resources.By_Brarorio_Pelvetec1;
+            this.PictureBox1.Image = My.Resources.Resources.By_Brarorio_Pelvetec1;
+            this.PictureBox1.InitialImage = My.Resources.Resources.By_Brarorio_Pelvetec1;
             this.PictureBox1.Location = new Point(0x11f, 0xb);
             this.PictureBox1.Name = "PictureBox1";
             this.PictureBox1.Size = new Size(0x1f1, 0x10c);
