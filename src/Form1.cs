@@ -744,7 +744,7 @@ namespace DNA_logo
             {
                 for (int k = 1; k <= xTicks; k++)
                 {
-                    graph.DrawLine(pen, 80f + (k * xUnitWidth) - (this.baseWidth / 2f), 20 + this.picHeight, 80f + (k * xUnitWidth) - (this.baseWidth / 2f), 0x1b + this.picHeight);
+                    graph.DrawLine(pen, 80f + (k * xUnitWidth) - (this.baseWidth / 2f), 20 + this.picHeight, 80f + (k * xUnitWidth) - (this.baseWidth / 2f), 27 + this.picHeight);
                     graph.DrawString(Conversions.ToString(((Conversion.Val(this.TextBox9.Text) * k) + this.xMin) - 1.0), font, Brushes.Black, (float)(80f + (k * xUnitWidth) - (0.5 * this.baseWidth)), 30 + this.picHeight, centered);
                 }
             }
@@ -752,7 +752,7 @@ namespace DNA_logo
             {
                 for (int k = 0; k <= xTicks; k++)
                 {
-                    graph.DrawLine(pen, 80f + (k * xUnitWidth) + (this.baseWidth / 2f), 20 + this.picHeight, 80f + (k * xUnitWidth) + (this.baseWidth / 2f), 0x1b + this.picHeight);
+                    graph.DrawLine(pen, 80f + (k * xUnitWidth) + (this.baseWidth / 2f), 20 + this.picHeight, 80f + (k * xUnitWidth) + (this.baseWidth / 2f), 27 + this.picHeight);
                     graph.DrawString(Conversions.ToString((Conversion.Val(this.TextBox9.Text) * k) + this.xMin), font, Brushes.Black, (float)(80f + (k * xUnitWidth) + (0.5 * this.baseWidth)), 30 + this.picHeight, centered);
                 }
             }
@@ -1193,15 +1193,15 @@ namespace DNA_logo
             this.en[13] = 0.16841f;
             this.en[14] = 0.15597f;
             this.en[15] = 0.14525f;
-            this.en[0x10] = 0.13592f;
-            this.en[0x11] = 0.12773f;
-            this.en[0x12] = 0.12048f;
-            this.en[0x13] = 0.11402f;
-            this.en[0x14] = 0.10823f;
-            this.en[0x15] = 0.10301f;
-            this.en[0x16] = 0.09828f;
-            this.en[0x17] = 0.09396f;
-            this.en[0x18] = 0.09002f;
+            this.en[16] = 0.13592f;
+            this.en[17] = 0.12773f;
+            this.en[18] = 0.12048f;
+            this.en[19] = 0.11402f;
+            this.en[20] = 0.10823f;
+            this.en[21] = 0.10301f;
+            this.en[22] = 0.09828f;
+            this.en[23] = 0.09396f;
+            this.en[24] = 0.09002f;
         }
 
         [DebuggerNonUserCode]
